@@ -14,4 +14,10 @@ namespace AsarCLR
         /// The Location which the Label has in the ROM.
         public int Location;
     };
+
+    public struct Asarerror
+    {
+        /// The whole message: file, line and text.
+        public string Fullerrdata;
+    };
 }

@@ -439,6 +439,8 @@ namespace Asar_Addon
 			// chbCreateBackupROM
 			// 
 			this.chbCreateBackupROM.AutoSize = true;
+			this.chbCreateBackupROM.Checked = true;
+			this.chbCreateBackupROM.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.chbCreateBackupROM.Location = new System.Drawing.Point(5, 49);
 			this.chbCreateBackupROM.Name = "chbCreateBackupROM";
 			this.chbCreateBackupROM.Size = new System.Drawing.Size(181, 17);

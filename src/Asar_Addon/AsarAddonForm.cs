@@ -156,13 +156,14 @@ namespace Asar_Addon
 			foreach (Patch p in romdata.Patches) //Big nested loop
 			{
 				content += ";" + p.Filename;
-				int addr = 0, entrynum = 0;
+				int addr = -1, entrynum = 0;
 				for (int i = 0; i < p.Edits.Count; i++)
 				{
 					if (addr != p.Edits[i].Address)
 					{
 						addr = p.Edits[i].Address;
 						content += "\r\norg $" + addr.ToString("X6");
+						entrynum = 0;
 					}
 					addr++;
 					if (entrynum % 8 == 0)
@@ -170,7 +171,7 @@ namespace Asar_Addon
 						
 					content += "$" + p.Edits[i].NewValue.ToString("X2");
 					entrynum++;
-					if (entrynum % 8 != 0 && i != p.Edits.Count-1)
+					if (entrynum % 8 != 0 && i != p.Edits.Count-1 && p.Edits[i+1].Address == addr)
 						content += ", ";
 				}
 				content += "\r\n";
@@ -190,7 +191,11 @@ namespace Asar_Addon
 			int id = (int)dgvList.SelectedRows[0].Cells[0].Value - 1;
 			Patch p = romdata.Patches[id];
 			if (p.Edits.Count == 0)
+			{
 				romdata.Patches.RemoveAt(id);
+				UpdateDGV(romdata.Patches);
+				romdata.Save();
+			}
 			else
 				RemovePatch(p);
 		}
