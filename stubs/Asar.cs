@@ -47,12 +47,6 @@ namespace AsarCLR
 		{
 			Close();
 			string name = Path.GetFileName(path);
-			if (!File.Exists(path))
-			{
-				errors.Add(new Asarerror { Fullerrdata = name + ": File not found." });
-				return false;
-			}
-
 			List<byte> output = new List<byte>(rom);
 			bool lorom = true;
 			int pos = 0;
