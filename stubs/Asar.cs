@@ -2,7 +2,6 @@
 // It is not asar: it assembles only what this program's patches need, line by line:
 // lorom (the default) and norom, org, db, print and warn, with ; comments.
 // That covers the patches that "Create patch from edits" writes.
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
