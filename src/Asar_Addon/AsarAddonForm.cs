@@ -38,11 +38,11 @@ namespace Asar_Addon
 				{
 					//Recover saved data
 					byte[] binData = File.ReadAllBytes(DataFile);
-					chbReplaceSameName.Checked	= Convert.ToBoolean(ReplaceSameName	= Convert.ToBoolean(binData[i++]));
-					chbWarnAtCollision.Checked	= Convert.ToBoolean(CollisionWarning	= Convert.ToBoolean(binData[i++]));
-					chbCreateBackupROM.Checked	= Convert.ToBoolean(CreateBackupROM	= Convert.ToBoolean(binData[i++]));
-					nudBackupCounter.Value		=                   BackupROMCounter	= Convert.ToInt32  (binData[i++]);
-					chbTrackPatchesZero.Checked	= Convert.ToBoolean(TrackZeroPatch	= Convert.ToBoolean(binData[i++]));
+					chbReplaceSameName.Checked	= ReplaceSameName	= Convert.ToBoolean(binData[i++]);
+					chbWarnAtCollision.Checked	= CollisionWarning	= Convert.ToBoolean(binData[i++]);
+					chbCreateBackupROM.Checked	= CreateBackupROM	= Convert.ToBoolean(binData[i++]);
+					nudBackupCounter.Value		= BackupROMCounter	= Convert.ToInt32  (binData[i++]);
+					chbTrackPatchesZero.Checked	= TrackZeroPatch	= Convert.ToBoolean(binData[i++]);
 				}
 				catch (IndexOutOfRangeException)
 				{
