@@ -141,7 +141,6 @@ namespace Asar_Addon
 
 		private void btnPrt_Click(object sender, EventArgs e)
 		{
-			string fil = "";
 			SaveFileDialog fd = new SaveFileDialog();
 			fd.Filter = "ASM Patch (*.asm)|*.asm";
 			fd.AddExtension = true;
@@ -150,7 +149,6 @@ namespace Asar_Addon
 			fd.Title = "Save ASM Patch";
 			if (!(fd.ShowDialog() == DialogResult.OK))
 				return;
-			fil = fd.FileName;
 			//Create pseudo-asm
 			string content = "norom\r\n";
 			foreach (Patch p in romdata.Patches) //Big nested loop
@@ -176,7 +174,7 @@ namespace Asar_Addon
 				}
 				content += "\r\n";
 			}
-			File.WriteAllText(fil,content);
+			File.WriteAllText(fd.FileName,content);
 		}
 
 		private void btnRmv_Click(object sender, EventArgs e)
