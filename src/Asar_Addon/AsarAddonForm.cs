@@ -47,7 +47,7 @@ namespace Asar_Addon
 				catch (IndexOutOfRangeException)
 				{
 					int count = tbpOptions.Controls.Cast<Control>().Count(c => c is CheckBox || c is NumericUpDown);
-					rtbPatOut.Text	= "Could only read " + (i - 1) + " from the expected " + count + " byte in .\\AsarAddonData.bin." +
+					rtbPatOut.Text	= "Could only read " + (i - 1) + " from the expected " + count + " byte in " + DataFile + "." +
 										"\nPossibly due to tool Update.";
 				}
 				catch (Exception ex)
